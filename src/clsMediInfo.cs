@@ -1,0 +1,86 @@
+using cspModCommon;
+using cspVarSetup;
+using System;
+using System.Windows.Forms;
+
+namespace elraNia
+{
+    public class clsMediInfo
+    {
+        public clsMediInfo()
+        {
+        }
+
+        public void MediInfo(MySql.Data.MySqlClient.MySqlConnection tCon, cspVarSetup.clsVarSetup.SuRec wSuRec, string syCode, string tappPath = "", string yKiho = "")
+        {
+            modMediInfo.YCODE = syCode;
+            modMediInfo.Yoyangkiho = yKiho;
+            modMediInfo.SETUP111 = modCommon.clientSetupRead("0002", "84");
+            modMediInfo.SETUP112 = modCommon.clientSetupRead("0002", "85");
+            modMediInfo.SETUP113 = modCommon.clientSetupRead("0002", "86");
+
+            switch (Microsoft.VisualBasic.Strings.Trim(modCommon.WSREC.Setup111))
+            {
+                case "1":
+                    break;
+                case "2":
+                    {
+                        var withBlock = new frmMediInfoFromDruginfo();
+                        withBlock.Environment_Setting();
+                        withBlock.Show();
+                        break;
+                    }
+                default:
+                    {
+                        var withBlock = new frmMediInfo();
+                        withBlock.Show();
+                        break;
+                    }
+            }
+        }
+
+        public void patientMedicineGuide(MySql.Data.MySqlClient.MySqlConnection tCon, cspVarSetup.clsVarSetup.SuRec wSuRec, string patStr, string medStr, string tappPath = "", bool autoPrint = false)
+        {
+            switch (Microsoft.VisualBasic.Strings.Trim(modCommon.WSREC.Setup111))
+            {
+                case "1":
+                    break;
+
+                case "2":
+                    {
+                        var frm = new frmMediInfoFromDruginfo();
+                        if (modCommon.FormActing("frmMediInfoFromDruginfo", true))
+                        {
+                            if (autoPrint) frm.Visible = false;
+                            if (!autoPrint) frm.Show();
+                        }
+                        else
+                        {
+                            if (!autoPrint)
+                            {
+                                frm.Left = 0;
+                                frm.Top = 0;
+                            }
+                            else
+                            {
+                                frm.Visible = false;
+                            }
+                            if (!autoPrint) frm.Show();
+                        }
+
+                        break;
+                    }
+            }
+        }
+
+        public void SomopumRequest(MySql.Data.MySqlClient.MySqlConnection tCon, cspVarSetup.clsVarSetup.SuRec wSuRec, cspVarSetup.clsVarSetup.KwaSuRec[] wKSrec)
+        {
+            {
+                var frm = new frmSomo();
+                frm.Left = 0;
+                frm.Top = 1020;
+                frm.Show();
+            }
+        }
+    }
+}
