@@ -13,6 +13,7 @@ namespace elraNia
 
         public void MediInfo(MySql.Data.MySqlClient.MySqlConnection tCon, cspVarSetup.clsVarSetup.SuRec wSuRec, string syCode, string tappPath = "", string yKiho = "")
         {
+            pelnodexModCommon.modCommon.myCon = tCon;
             modMediInfo.YCODE = syCode;
             modMediInfo.Yoyangkiho = yKiho;
             modMediInfo.SETUP111 = modCommon.clientSetupRead("0002", "84");
@@ -41,6 +42,7 @@ namespace elraNia
 
         public void patientMedicineGuide(MySql.Data.MySqlClient.MySqlConnection tCon, cspVarSetup.clsVarSetup.SuRec wSuRec, string patStr, string medStr, string tappPath = "", bool autoPrint = false)
         {
+            pelnodexModCommon.modCommon.myCon = tCon;
             switch (Microsoft.VisualBasic.Strings.Trim(modCommon.WSREC.Setup111))
             {
                 case "1":
@@ -49,6 +51,7 @@ namespace elraNia
                 case "2":
                     {
                         var frm = new frmMediInfoFromDruginfo();
+                        frm.PatientGuide(patStr, medStr, autoPrint);
                         if (modCommon.FormActing("frmMediInfoFromDruginfo", true))
                         {
                             if (autoPrint) frm.Visible = false;
@@ -75,8 +78,10 @@ namespace elraNia
 
         public void SomopumRequest(MySql.Data.MySqlClient.MySqlConnection tCon, cspVarSetup.clsVarSetup.SuRec wSuRec, cspVarSetup.clsVarSetup.KwaSuRec[] wKSrec)
         {
+            pelnodexModCommon.modCommon.myCon = tCon;
             {
                 var frm = new frmSomo();
+                frm.SetItems(wKSrec);
                 frm.Left = 0;
                 frm.Top = 1020;
                 frm.Show();
