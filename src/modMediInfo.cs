@@ -133,7 +133,7 @@ SELECT DISTINCT  doctor_code as Code, doctor_myung as Myung";
 			SQLText = SQLText + @"
 FROM doctor";
 			SQLText = SQLText + @"
-WHERE doctor_jungji = ''";
+WHERE 1 = 1";
 			if (!All)
 			{
 				if (!Hanbang)

@@ -19,7 +19,7 @@ public class MediInfoTests : IDisposable
         Sql(@"DELETE FROM bsbase; DELETE FROM kt; DELETE FROM doctor; DELETE FROM mediinfo; DELETE FROM druginfo; DELETE FROM somo;
 INSERT INTO bsbase VALUES ('1','H1','행복의원'),('1','H2','두번째의원');
 INSERT INTO kt VALUES ('4801','내복약'),('4802','주사약'),('1601','내과');
-INSERT INTO doctor VALUES ('01','김의사','01','1','20200101',''),('02','이의사','02','2','20200101','');
+INSERT INTO doctor VALUES ('01','김의사','01','1','20200101',''),('02','이의사','02','2','20200101',''),('03','박의사','01','1','20200101','29991231');
 INSERT INTO mediinfo VALUES ('M1','01','타이레놀','해열'),('M3','02','주사A','주사 설명');
 INSERT INTO druginfo VALUES ('D1','아스피린','하루 한 번'),('D2','게보린','두통약');");
         File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "clientsetup.txt"), "0002 85 둘째 줄\n");
@@ -49,6 +49,7 @@ INSERT INTO druginfo VALUES ('D1','아스피린','하루 한 번'),('D2','게보
         frmMediInfo frm = Open<frmMediInfo>();
         Find<ComboBox>(frm, "cboGroup").SelectedIndex = 1;
         Assert.Equal(new[] { "M3" }, Rows(frm, 0));
+        Assert.Equal(3, Find<ComboBox>(frm, "cboDoctor").Items.Count);
         var lines = frm.PrintLines();
         Assert.Equal(new[] { "기관: 두번째의원", "요양기호: 12345678", "과목: ", "의사: 01 김의사", "1 사업자", "" }, lines.Take(6));
         Assert.Equal(new[] { "M3 주사A", "주사 설명", "둘째 줄" }, lines.Skip(6));
