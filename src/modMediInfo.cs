@@ -53,7 +53,7 @@ FROM bsbase";
 			SQLText = SQLText + @"
 WHERE bsb_index =  '1'";
 			System.Data.DataTable dt = pelnodexModCommon.modCommon.My_SELECT(pelnodexModCommon.modCommon.myCon, SQLText, pelnodexModCommon.modCommon.WSREC.DBDir);
-			if (Conversions.ToBoolean(Operators.CompareString(Conversions.ToString(dt.Rows.Count), "0", false)))
+			if (dt.Rows.Count != 0)
 			{
 				Dictionary<string, string> source = new Dictionary<string, string>();
 				int loopTo = dt.Rows.Count - 1;
@@ -91,7 +91,7 @@ WHERE substring(kt_code,1,2) = '48'";
 			SQLText = SQLText + @"
 AND substring(kt_code, 3,2) <> '00'";
 			System.Data.DataTable dt = pelnodexModCommon.modCommon.My_SELECT(pelnodexModCommon.modCommon.myCon, SQLText, pelnodexModCommon.modCommon.WSREC.DBDir);
-			if (Conversions.ToBoolean(Operators.CompareString(Conversions.ToString(dt.Rows.Count), "0", false)))
+			if (dt.Rows.Count != 0)
 			{
 				Dictionary<string, string> source = new Dictionary<string, string>();
 				int loopTo = dt.Rows.Count - 1;
@@ -155,7 +155,7 @@ WHERE 1 = 1";
 			SQLText = SQLText + @"
 ORDER BY doctor_code";
 			dt = pelnodexModCommon.modCommon.My_SELECT(pelnodexModCommon.modCommon.myCon, SQLText, pelnodexModCommon.modCommon.WSREC.DBDir);
-			if (Conversions.ToBoolean(Operators.CompareString(Conversions.ToString(dt.Rows.Count), "0", false)))
+			if (dt.Rows.Count != 0)
 			{
 				Dictionary<string, string> source = new Dictionary<string, string>();
 				if (Listall)
@@ -214,7 +214,7 @@ WHERE mid(kt_code,1,2) = '16'";
 			SQLText = SQLText + @"
 ORDER BY kt_code";
 			System.Data.DataTable dt = pelnodexModCommon.modCommon.My_SELECT(pelnodexModCommon.modCommon.myCon, SQLText, pelnodexModCommon.modCommon.WSREC.DBDir);
-			if (Conversions.ToBoolean(Operators.CompareString(Conversions.ToString(dt.Rows.Count), "0", false)))
+			if (dt.Rows.Count != 0)
 			{
 				Dictionary<string, string> source = new Dictionary<string, string>();
 				int loopTo = dt.Rows.Count - 1;
