@@ -125,9 +125,8 @@ AND substring(kt_code, 3,2) <> '00'";
 		public static void MCombox_Doctor(object ComObj, string Ymd, bool All = false, bool Hanbang = false, bool Listall = false)
 		{
 			string SQLText = "";
-			System.Data.DataTable dt = new System.Data.DataTable();
+			System.Data.DataTable dt;
 			string safeYmd = Ymd == null ? "" : MySql.Data.MySqlClient.MySqlHelper.EscapeString(Ymd);
-			SQLText = "";
 			SQLText = SQLText + @"
 SELECT DISTINCT  doctor_code as Code, doctor_myung as Myung";
 			SQLText = SQLText + @"
