@@ -26,15 +26,15 @@ namespace elraNia
                     break;
                 case "2":
                     {
-                        var withBlock = new frmMediInfoFromDruginfo();
-                        withBlock.Environment_Setting();
-                        withBlock.Show();
+                        var frm = new frmMediInfoFromDruginfo();
+                        frm.Environment_Setting();
+                        frm.Show();
                         break;
                     }
                 default:
                     {
-                        var withBlock = new frmMediInfo();
-                        withBlock.Show();
+                        var frm = new frmMediInfo();
+                        frm.Show();
                         break;
                     }
             }
