@@ -39,10 +39,10 @@ namespace elraNia
 		///</summary>
 		public static bool Hanbang;
 
-		/// <summary>
-		///      ''' 기관코드 COMBOX
-		///      ''' </summary>
-		///      ''' <param name="ComObj"></param>
+		///<summary>
+		///기관코드 COMBOX
+		///</summary>
+		///<param name="ComObj"></param>
 		public static void MCombox_Bsbase(object ComObj)
 		{
 			string SQLText = "";
@@ -114,14 +114,14 @@ AND substring(kt_code, 3,2) <> '00'";
 			dt = null;
 		}
 
-		/// <summary>
-		///      ''' 의사선택 COMBOX
-		///      ''' </summary>
-		///      ''' <param name="ComObj"></param>
-		///      ''' <param name="YMD"></param>
-		///      ''' <param name="All"></param>
-		///      ''' <param name="Hanbang"></param>
-		///      ''' <param name="LISTALL"></param>
+		///<summary>
+		///의사선택 COMBOX
+		///</summary>
+		///<param name="ComObj"></param>
+		///<param name="Ymd"></param>
+		///<param name="All"></param>
+		///<param name="Hanbang"></param>
+		///<param name="Listall"></param>
 		public static void MCombox_Doctor(object ComObj, string Ymd, bool All = false, bool Hanbang = false, bool Listall = false)
 		{
 			string SQLText = "";
@@ -196,8 +196,8 @@ ORDER BY doctor_code";
 			dt = null;
 		}
 
-		/// <summary>
-		///      ''' 과목 COMBOX
+		///<summary>
+		///과목 COMBOX
 		/// </summary>
 		public static void MCombox_Kwamok(object ComObj)
 		{
@@ -240,8 +240,8 @@ ORDER BY kt_code";
 			dt = null;
 		}
 
-		/// <summary>
-		///      ''' 사업자 COMBOX
+		///<summary>
+		///사업자 COMBOX
 		/// </summary>
 		public static void MCombox_Saup(object ComObj, object LabObj)
 		{
@@ -321,12 +321,12 @@ FROM doctor ";
 			}
 		}
 
-		/// <summary>
-		///      ''' 콘트롤객체 찾기 FUN
-		///      ''' </summary>
-		///      ''' <param name="ControlName"></param>
-		///      ''' <param name="CurrentControl"></param>
-		///      ''' <returns></returns>
+		///<summary>
+		///콘트롤객체 찾기 FUN
+		///</summary>
+		///<param name="ControlName"></param>
+		///<param name="CurrentControl"></param>
+		///<returns></returns>
 		public static System.Windows.Forms.Control FindControlByName(string ControlName, System.Windows.Forms.Control CurrentControl)
 		{
 			IEnumerator enumerator = default;
