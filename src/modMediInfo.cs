@@ -198,7 +198,7 @@ ORDER BY doctor_code";
 
 		///<summary>
 		///과목 COMBOX
-		/// </summary>
+		///</summary>
 		public static void MCombox_Kwamok(object ComObj)
 		{
 			string SQLText = "";
@@ -242,7 +242,7 @@ ORDER BY kt_code";
 
 		///<summary>
 		///사업자 COMBOX
-		/// </summary>
+		///</summary>
 		public static void MCombox_Saup(object ComObj, object LabObj)
 		{
 			System.Data.DataTable dt;
